@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using WelreLix.BaseForm;
 using WelreLix.Lib;
-using WelreLix.Components.Event;
 using WelreLix.Components;
 using WelreLix.Lib.CommonLib; 
 using WelreLix.Lib.SystemLib;
