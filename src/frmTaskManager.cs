@@ -79,9 +79,10 @@ namespace WelreLix.Task
             // Each grid edits a copy of this task's linked rows; a row added there gets this task's key.
             for (int i = 0; i < this._linkedSources.Length; i++)
             {
-                this._linkedRows[i] = LinkedTable(i).Clone();
+                DataTable _table = LinkedTable(i);
+                this._linkedRows[i] = _table.Clone();
                 this._linkedRows[i].Columns[this._linkedFields[i]].DefaultValue = this._key;
-                foreach (DataRow _dr in LinkedTable(i).Select())
+                foreach (DataRow _dr in _table.Select())
                     if (this._key.Equals(_dr[this._linkedFields[i]]))
                         this._linkedRows[i].ImportRow(_dr);
                 this._linkedGrids[i].DataSource = this._linkedRows[i];
@@ -110,13 +111,14 @@ namespace WelreLix.Task
             {
                 this._linkedGrids[i].EndEdit();
                 this.BindingContext[this._linkedRows[i]].EndCurrentEdit();
-                foreach (DataRow _dr in LinkedTable(i).Select())
+                DataTable _table = LinkedTable(i);
+                foreach (DataRow _dr in _table.Select())
                     if (this._key.Equals(_dr[this._linkedFields[i]]))
                         _dr.Delete();
                 // A row that holds only the key is left out: Mono's grid adds one when its new row is clicked.
                 foreach (DataRow _dr in this._linkedRows[i].Select())
                     if (_dr.ItemArray.Count(v => v != DBNull.Value) > 1)
-                        LinkedTable(i).Rows.Add(_dr.ItemArray);
+                        _table.Rows.Add(_dr.ItemArray);
                 SaveData(this._linkedSources[i], this._linkedFiles[i]);
             }
             this.DialogResult = DialogResult.OK;
