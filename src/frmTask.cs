@@ -33,6 +33,11 @@ namespace WelreLix.Task
         DataSet dsC_AWOKE;
 
         /// <summary>
+        /// 已完成任务的字体
+        /// </summary>
+        static readonly Font _strikeoutFont = new Font(DevExpress.Utils.AppearanceObject.DefaultFont, FontStyle.Strikeout);
+
+        /// <summary>
         /// 构造.
         /// </summary>
         public frmTask()
@@ -76,6 +81,7 @@ namespace WelreLix.Task
             // from the file.
             this.dsC_FILES.AcceptChanges();
 
+            this.bdsC_FILES.DataSource = null;
             this.bdsC_FILES.Add(dsC_FILES);
             this.bdsC_FILES.DataSource = dsC_FILES;
             // The data set must contain a table named "c_files"; otherwise the indexer returns
@@ -96,6 +102,7 @@ namespace WelreLix.Task
             this.dsH_HUMAS = ServiceProvider.GetSysDataService().GetXmlEncryptData(_xmlSchemaPath, _xmlPathName);
             this.dsH_HUMAS.AcceptChanges();
 
+            this.bdsH_HUMAS.DataSource = null;
             this.bdsH_HUMAS.Add(dsH_HUMAS);
             this.bdsH_HUMAS.DataSource = dsH_HUMAS;
             // The data set must contain a table named "h_humas", or this line throws.
@@ -115,6 +122,7 @@ namespace WelreLix.Task
             this.dsC_AWOKE = ServiceProvider.GetSysDataService().GetXmlEncryptData(_xmlSchemaPath, _xmlPathName);
             this.dsC_AWOKE.AcceptChanges();
 
+            this.bdsC_AWOKE.DataSource = null;
             this.bdsC_AWOKE.Add(dsC_AWOKE);
             this.bdsC_AWOKE.DataSource = dsC_AWOKE;
             // The data set must contain a table named "c_awoke", or this line throws.
@@ -134,6 +142,7 @@ namespace WelreLix.Task
                 "");
             _frmTaskManager.MyMasterState = SysLib.MasterState.New;
             _frmTaskManager.ShowDialog();
+            _frmTaskManager.Dispose();
         }
 
         /// <summary>
@@ -152,6 +161,7 @@ namespace WelreLix.Task
                 "");
                 _frmTaskManager.MyMasterState = SysLib.MasterState.New;
                 _frmTaskManager.ShowDialog();
+                _frmTaskManager.Dispose();
             }
             else
             {
@@ -164,6 +174,7 @@ namespace WelreLix.Task
                     ((DataRowView)this.bdsMaster.Current).Row["TASK800"].ToString());
                 _frmTaskManager.MyMasterState = SysLib.MasterState.New;
                 _frmTaskManager.ShowDialog();
+                _frmTaskManager.Dispose();
             }
         }
 
@@ -183,6 +194,7 @@ namespace WelreLix.Task
                 "");
             _frmTaskManager.MyMasterState = SysLib.MasterState.Edit;
             _frmTaskManager.ShowDialog();
+            _frmTaskManager.Dispose();
         }
 
         /// <summary>
@@ -289,7 +301,7 @@ namespace WelreLix.Task
             // Completed tasks are drawn with a struck-through default font in a dim colour.
             if (DataLib.ObjectToBoolean(e.Node[colTASK023]) == true)
             {
-                e.Appearance.Font = new Font(DevExpress.Utils.AppearanceObject.DefaultFont, FontStyle.Strikeout);
+                e.Appearance.Font = _strikeoutFont;
                 e.Appearance.ForeColor = SystemColors.ControlDark;
             }
 
@@ -410,6 +422,7 @@ namespace WelreLix.Task
                 "");
             _frmTaskManager.MyMasterState = SysLib.MasterState.Edit;
             _frmTaskManager.ShowDialog();
+            _frmTaskManager.Dispose();
         }
     }
 }

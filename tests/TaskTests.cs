@@ -118,6 +118,10 @@ namespace WelreLix.Task.Tests
             Assert.Single(_tree.Nodes);
             Assert.Equal("parent", _tree.Nodes[0][0]);
             Assert.Equal("child", _tree.Nodes[0].Nodes.Single()[0]);
+
+            // A second load, as a refresh does, reads the data again.
+            typeof(frmTask).GetMethod("GetAllRecord", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, null);
+            Assert.Equal("child", _tree.Nodes.Single().Nodes.Single()[0]);
         }
 
         [Fact]
