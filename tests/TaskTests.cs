@@ -119,7 +119,7 @@ namespace WelreLix.Task.Tests
             Assert.Equal("parent", _tree.Nodes[0][0]);
             Assert.Equal("child", _tree.Nodes[0].Nodes.Single()[0]);
 
-            // A second load, as a refresh does, reads the data again.
+            // A second GetAllRecord on the same window reads the data again.
             typeof(frmTask).GetMethod("GetAllRecord", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, null);
             Assert.Equal("child", _tree.Nodes.Single().Nodes.Single()[0]);
         }
